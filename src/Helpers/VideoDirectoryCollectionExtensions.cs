@@ -1,4 +1,4 @@
-using TaldaLia.Bradefen.Help.VideoPortal.Entities;
+using TaldaLia.Bradefen.Help.BradefenHelpServices;
 
 namespace TaldaLia.Bradefen.Help.Helpers;
 

@@ -2,7 +2,6 @@ namespace TaldaLia.Bradefen.Help.Navigations {
     using TaldaLia.Bradefen.Help.Helpers;
     using TaldaLia.Bradefen.Help.BradefenHelpServices;
     using DevExpress.Mvvm;
-    using DevExpress.Mvvm.Native;
     using System;
     using System.Windows;
     using System.Windows.Media.Imaging;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using TaldaLia.Bradefen.Help.VideoPortal.Entities;
+using TaldaLia.Bradefen.Help.BradefenHelpServices;
 
 namespace TaldaLia.Bradefen.Help.VideoPortal;
 
@@ -25,7 +25,7 @@ public interface IVideoPortalApi
 
     Task<Video> SaveVideo( Video video );
 
-    Task<List<string>> GetTags();
+    Task<List<Tag>> GetTags();
 
     /// <summary>
     /// Seen state is kept per video ID; GetSeenVideoIDs reads it back.
