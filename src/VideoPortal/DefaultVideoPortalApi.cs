@@ -42,7 +42,7 @@ namespace TaldaLia.Bradefen.Help.VideoPortal
                     MaxNameTableCharCount = int.MaxValue
                 }
             };
-            EndpointAddress endpoint = new EndpointAddress("http://videoportal.example/ServiceBoardBusinessServer/ServiceBoardSvr.svc");
+            EndpointAddress endpoint = new EndpointAddress(Environment.GetEnvironmentVariable("BRADEFEN_HELP_SERVICE_URL") ?? "http://videoportal.example/ServiceBoardBusinessServer/ServiceBoardSvr.svc");
 
             this.Service = new ServiceBoardSvrClient(binding, endpoint);
         }

@@ -348,7 +348,7 @@ namespace TaldaLia.Bradefen.Help.Views
                     }
                 };
 
-                var endpointAddress = new EndpointAddress("http://helpdesk.example/ServiceBoardBusinessServer/ServiceBoardSvr.svc");
+                var endpointAddress = new EndpointAddress(Environment.GetEnvironmentVariable("BRADEFEN_HELP_SERVICE_URL") ?? "http://helpdesk.example/ServiceBoardBusinessServer/ServiceBoardSvr.svc");
                 _helpService = new ServiceBoardSvrClient(basicHttpBinding, endpointAddress);
                 IsOnline = true;
             }

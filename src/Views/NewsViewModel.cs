@@ -213,7 +213,7 @@ internal class NewsViewModel : ViewModelBase
                                            }
                                        };
             EndpointAddress endpointAddress =
-                new("http://help-portal.example/ServiceBoardBusinessServer/ServiceBoardSvr.svc");
+                new(Environment.GetEnvironmentVariable("BRADEFEN_HELP_SERVICE_URL") ?? "http://help-portal.example/ServiceBoardBusinessServer/ServiceBoardSvr.svc");
             _helpService = new ServiceBoardSvrClient(binding, endpointAddress);
             IsOnline = true;
         }
