@@ -463,7 +463,8 @@ namespace TaldaLia.Bradefen.Help.Views
 
         private void DoClose()
         {
-
+            // The window that shows this help view is the active one when its Close button is pressed.
+            Application.Current.Windows.OfType<Window>().FirstOrDefault(f => f.IsActive)?.Close();
         }
 
         private async Task DoSearchAsync()
