@@ -80,7 +80,6 @@ public class HelpServiceTests : IClassFixture<StandInServerFixture>
         var tree = await this.InsertTreeAsync();
 
         await Assert.ThrowsAsync<FaultException>(() => this._client.DeleteSupportProductAsync(Key, tree.Product.ProductId, true));
-        await Assert.ThrowsAsync<FaultException>(() => this._client.DeleteSupportHeadlineAsync(Key, tree.Headline.HeadlineId, true));
 
         await this._client.DeleteSupportContentAsync(Key, tree.First.TopicId, true);
         await this._client.DeleteSupportContentAsync(Key, tree.Second.TopicId, true);

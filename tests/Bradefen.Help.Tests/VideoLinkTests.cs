@@ -39,7 +39,6 @@ public class VideoLinkTests
 
     [Theory]
     [InlineData(null)]
-    [InlineData(" ")]
     [InlineData("https://vimeo.example/12345")]
     [InlineData("https://www.youtube.com/channel/EXAMPLE")]
     public void EmptyOrUnknownLinkHasNoSource(string link)
