@@ -8,11 +8,17 @@ namespace HelpHost;
 public class App : Application
 {
     [STAThread]
-    public static void Main(string[] args)
+    public static void Main()
     {
-        var app = new App();
+        new App().Run();
+    }
+
+    // The view is made once the application runs, so that its service calls return to the UI thread.
+    protected override void OnStartup(StartupEventArgs e)
+    {
+        base.OnStartup(e);
         var window = new Window { Title = "Hilfe", Width = 1100, Height = 750 };
-        window.Content = new BradefenHelpView(!args.Contains("--admin"), null);
-        app.Run(window);
+        window.Content = new BradefenHelpView(!e.Args.Contains("--admin"), null);
+        window.Show();
     }
 }
