@@ -70,7 +70,7 @@ public partial class NewsView : UserControl
         }
         else
         {
-            view.ViewModel.Initialize(null);
+            view.ViewModel.Initialize(new List<int>());
         }
     }
 

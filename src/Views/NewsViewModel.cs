@@ -114,6 +114,9 @@ internal class NewsViewModel : ViewModelBase
         {
             CurrentNewsTitle = string.Empty;
             CurrentNewsHtmlContent = null;
+            CurrentNewsCategory = string.Empty;
+            CurrentNewsTimeStamp = null;
+            CurrentNewsProduct = string.Empty;
             return;
         }
 
