@@ -21,7 +21,7 @@ namespace TaldaLia.Bradefen.Help.Views
         #region Constants
 
         private const string SERVICE_KEY = "YOUR_SERVICE_KEY";
-        private const string NAVIGATION_LADING_ITEM_CAPTION = "Lade...";
+        private const string NAVIGATION_LOADING_ITEM_CAPTION = "Lade...";
 
         #endregion
 
@@ -129,7 +129,7 @@ namespace TaldaLia.Bradefen.Help.Views
             {
                 SetProperty(ref _selectedNavigationItem, value, () => SelectedNavigationItem);
 
-                SelectHeatlineContent();
+                SelectHeadlineContent();
             }
         }
 
@@ -235,7 +235,7 @@ namespace TaldaLia.Bradefen.Help.Views
                             NavigationItems.Add(new NavigationItem(null)
                             {
                                 ParentID = newNavItem.ID,
-                                Caption = NAVIGATION_LADING_ITEM_CAPTION,
+                                Caption = NAVIGATION_LOADING_ITEM_CAPTION,
                                 ItemKind = NavigationItemKind.Loading
                             });
                         }
@@ -266,7 +266,7 @@ namespace TaldaLia.Bradefen.Help.Views
                             NavigationItems.Add(new NavigationItem(null)
                             {
                                 ParentID = newNavItem.ID,
-                                Caption = NAVIGATION_LADING_ITEM_CAPTION,
+                                Caption = NAVIGATION_LOADING_ITEM_CAPTION,
                                 ItemKind = NavigationItemKind.Loading
                             });
                         }
@@ -307,7 +307,7 @@ namespace TaldaLia.Bradefen.Help.Views
             }
         }
 
-        public void SelectHeatlineContent()
+        public void SelectHeadlineContent()
         {
             if (SelectedNavigationItem == null || SelectedNavigationItem.ItemKind != NavigationItemKind.ContentItem)
             {
@@ -361,7 +361,7 @@ namespace TaldaLia.Bradefen.Help.Views
 
         private void DoRemoveNavigationItem(NavigationItem item)
         {
-            foreach (var subItem in NavigationItems.ToList().Where(f => f.ParentID == item.ID).ToList())
+            foreach (var subItem in NavigationItems.Where(f => f.ParentID == item.ID).ToList())
             {
                 DoRemoveNavigationItem(subItem);
             }
@@ -416,7 +416,7 @@ namespace TaldaLia.Bradefen.Help.Views
                         NavigationItems.Add(new NavigationItem(null)
                         {
                             ParentID = newNavItem.ID,
-                            Caption = NAVIGATION_LADING_ITEM_CAPTION,
+                            Caption = NAVIGATION_LOADING_ITEM_CAPTION,
                             ItemKind = NavigationItemKind.Loading
                         });
                     }
@@ -877,7 +877,7 @@ namespace TaldaLia.Bradefen.Help.Views
             if (SelectedNavigationItem == null || SelectedNavigationItem.ItemKind == NavigationItemKind.Loading)
                 return;
 
-            if (NavigationItems.Any(f => f.ParentID == SelectedNavigationItem.ID && f.ItemKind != 0))
+            if (NavigationItems.Any(f => f.ParentID == SelectedNavigationItem.ID && f.ItemKind != NavigationItemKind.Loading))
             {
                 DXMessageBox.Show(_owner, "Löschen nicht möglich. Bitte löschen Sie zunächst die Unterelemente!");
                 return;
