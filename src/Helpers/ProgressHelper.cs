@@ -7,7 +7,7 @@ public static class ProgressHelper
 {
     public static IDisposable Wait()
     {
-        ChangeCursorThreadSave(Cursors.Wait);
+        ChangeCursorThreadSafe(Cursors.Wait);
 
         // Disposing the result clears the override cursor; nested waits are not counted.
         return new DisposableAction(WaitCallback);
@@ -15,10 +15,10 @@ public static class ProgressHelper
 
     private static void WaitCallback()
     {
-        ChangeCursorThreadSave(null);
+        ChangeCursorThreadSafe(null);
     }
 
-    private static void ChangeCursorThreadSave(Cursor? cursor)
+    private static void ChangeCursorThreadSafe(Cursor? cursor)
     {
         // Invoke runs on the UI thread, so Wait and its disposal may be called from background
         // threads.

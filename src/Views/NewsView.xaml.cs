@@ -13,7 +13,7 @@ public partial class NewsView : UserControl
 {
     public static readonly DependencyProperty ProductIDProperty =
         DependencyProperty.Register("ProductID", typeof(int), typeof(NewsView),
-                                    new PropertyMetadata(0, productIDChangedCallback));
+                                    new PropertyMetadata(0, ProductIDChangedCallback));
 
     public static readonly DependencyProperty CompactModeProperty =
         DependencyProperty.Register("CompactMode", typeof(bool), typeof(NewsView),
@@ -59,7 +59,7 @@ public partial class NewsView : UserControl
         }
     }
 
-    private static void productIDChangedCallback(DependencyObject d, DependencyPropertyChangedEventArgs e)
+    private static void ProductIDChangedCallback(DependencyObject d, DependencyPropertyChangedEventArgs e)
     {
         NewsView view = (NewsView)d;
         if (view.ProductID > 0)
