@@ -28,11 +28,10 @@ namespace TaldaLia.Bradefen.Help.VideoPortal.Videos.VideoDetails
             {
                 var youTubeUrl = (string)dependencyPropertyChangedEventArgs.NewValue;
 
-                WebBrowser browser = (WebBrowser)dependencyObject;
                 var html = GetYouTubeHtml(youTubeUrl.GetYouTubeId());
                 try
                 {
-                    browser.NavigateToString(html);
+                    webBrowser.NavigateToString(html);
                 }
                 catch (Exception)
                 {
